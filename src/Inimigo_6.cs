@@ -1,0 +1,148 @@
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Phase 2 enemy. Its bar is the top of three.
+/// </summary>
+[Serializable]
+public class Inimigo_6 : MonoBehaviour
+{
+	public int Fase;
+
+	public int maxVida = 300;
+
+	public GUISkin textura;
+
+	public float posX;
+
+	public float posY;
+
+	public float alt;
+
+	public float larg;
+
+	public GameObject player;
+
+	public GameObject projetil;
+
+	public float velocidade = 30f;
+
+	public float distancia;
+
+	public bool perseguir;
+
+	public float tempo_desvia;
+
+	public CharacterController cc;
+
+	public Vector3 forca;
+
+	public int tempo_tiro;
+
+	public AudioClip sDano;
+
+	public AudioClip Tiro;
+
+	public virtual void PerdeVida()
+	{
+		if (maxVida > 0)
+		{
+			maxVida -= 50;
+			audio.clip = sDano;
+			audio.Play();
+		}
+	}
+
+	public virtual void Start()
+	{
+		player = GameObject.Find("Jogador");
+		cc = (CharacterController)GetComponent(typeof(CharacterController));
+	}
+
+	public virtual void Update()
+	{
+		// Copied each frame so OnGUI draws only while MoveCC is in phase 2.
+		Fase = MoveCC.Fase;
+		larg = maxVida;
+		alt = Screen.height / 30;
+		larg = maxVida;
+		posX = Screen.width / 1 - maxVida;
+		// Integer division: 1080 high gives y 10.
+		posY = Screen.height / 100;
+		if (maxVida <= 0)
+		{
+			MoveCC.proximo++;
+			UnityEngine.Object.Destroy(gameObject);
+		}
+		distancia = Vector3.Distance(transform.position, player.transform.position);
+		if (!(distancia >= 100f))
+		{
+			perseguir = true;
+		}
+		if (perseguir)
+		{
+			if (!(tempo_desvia <= 0f))
+			{
+				tempo_desvia -= Time.deltaTime;
+			}
+			else
+			{
+				transform.LookAt(player.transform.position);
+			}
+			forca = new Vector3(0f, 0f, velocidade * Time.deltaTime);
+			forca = transform.TransformDirection(forca);
+			cc.Move(forca);
+			if (!(distancia <= 80f))
+			{
+				perseguir = false;
+			}
+			if (!(distancia >= 50f))
+			{
+				velocidade = 0f;
+				if (tempo_tiro == 10)
+				{
+					UnityEngine.Object.Instantiate(projetil, transform.position, transform.rotation);
+					tempo_tiro -= 10;
+					audio.clip = Tiro;
+					audio.Play();
+				}
+				// Frame counter: one shot every 10 frames within 50, so the fire rate follows the
+				// frame rate.
+				tempo_tiro++;
+			}
+			if (!(distancia <= 50f))
+			{
+				velocidade = 30f;
+			}
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		if (Fase == 2)
+		{
+			GUI.skin = textura;
+			GUI.Button(new Rect(posX, posY, larg, alt), "Inimigo 1");
+		}
+	}
+
+	public virtual void OnControllerColliderHit(ControllerColliderHit colisao)
+	{
+		bool flag = colisao.gameObject.tag != "chao";
+		if (flag)
+		{
+			Vector3 vector = transform.position;
+			float num = transform.position.x + 50f * Time.deltaTime;
+			vector.x = num;
+			transform.position = vector;
+			// One second without LookAt, so the enemy keeps its heading after the nudge instead of
+			// turning straight back into the obstacle.
+			tempo_desvia = 1f;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -53,6 +53,9 @@ public class MoveCC : MonoBehaviour
 	{
 		
 		cc = (CharacterController)GetComponent (typeof(CharacterController));
+		// The statics outlive a scene load: a new game starts from no kills on floor 1.
+		proximo = 0;
+		Fase = 0;
 	}
 	
 	// Update is called once per frame

@@ -22,6 +22,7 @@ public class Pause : MonoBehaviour
 		posiY = Screen.height/2 - altura/2 + 100;
 		
 		controlePause = true;
+		Time.timeScale = 1;
 	}
 	
 	// Update is called once per frame
@@ -52,7 +53,7 @@ public class Pause : MonoBehaviour
 			
 			}
 		
-		// Leaving from here does not restore timeScale, so it stays 0 in the menu scene.
+		// Leaving from here keeps timeScale 0 in the menu; Start sets it back when a new game loads.
 		if (GUI.Button (new Rect (posiX, posiY+altura+10, largura, altura), "Sair"))// +10 deixa um espaço entre os botões
 			Application.LoadLevel("Menu");
 		}

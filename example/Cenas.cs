@@ -22,11 +22,12 @@ public static class Cenas
 	static void Jogo()
 	{
 		Jogador();
-		// Each floor's five enemies stand 120 ahead of its arrival point, 20 apart, the last
-		// one straight ahead: floor 1 faces +z, floors 2 and 3 face +x (yaw 90).
+		// Each floor's five enemies stand 120 ahead of its arrival point, the last one straight
+		// ahead, the others 20 apart to the right, away from the other floors: floor 1 faces +z,
+		// floors 2 and 3 face +x (yaw 90), whose right is -z.
 		for (int i = 0; i < 15; i++)
 		{
-			float lado = (i % 5 - 4) * 20;
+			float lado = (4 - i % 5) * 20;
 			Vector3 frente = i < 5 ? new Vector3(lado, 0, 120) : new Vector3(120, 0, -lado);
 			dynamic inimigo = Inimigo(typeof(MoveCC).Assembly.GetType("Inimigo_" + (i + 1)), chegadas[i / 5] + frente);
 			inimigo.sDano = Som("sDano");

@@ -12,7 +12,13 @@ public static class Exemplo
 	public static void Main(string[] args)
 	{
 		Cenas.Registrar();
-		Motor.Iniciar(args.Length > 0 ? args[0] : "Menu");
+		string cena = args.Length > 0 ? args[0] : "Menu";
+		if (!Motor.Cenas.ContainsKey(cena))
+		{
+			Console.Error.WriteLine("no scene named " + cena + "; the scenes are: " + string.Join(", ", Motor.Cenas.Keys));
+			return;
+		}
+		Motor.Iniciar(cena);
 		Motor.Quadro();
 		Imprimir();
 		string linha;

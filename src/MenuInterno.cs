@@ -32,8 +32,10 @@ public class MenuInterno : MonoBehaviour
 	
 	public virtual void OnGUI(){
 		GUI.skin = perSkin;
-		if (GUI.Button (new Rect (posiX, posiY, largura, altura), "Voltar"))
+		if (GUI.Button (new Rect (posiX, posiY, largura, altura), "Voltar")){
+			Time.timeScale = 1; // sai do pause, se houver
 			Application.LoadLevel("Menu");
+		}
 		
 		if (GUI.Button (new Rect (posiX, posiY + altura, largura, altura), "Sair"))
 			Application.Quit();

@@ -147,12 +147,12 @@ public virtual void OnTriggerEnter (Collider colisao){ // colisão por outro obj
 		// Pickups are told apart by GameObject name, not by tag.
 		if (tag == "Municao_Colisor") {
 				municao +=300;
-		// The static flag tells every Municao instance to destroy itself on its next Update.
-		Municao.cont++ ;
+		// The flag tells this pickup to destroy itself on its next Update.
+		((Municao)colisao.gameObject.GetComponent(typeof(Municao))).cont++ ;
 		}	
 		if (tag == "FirstAid") {
 				maxVida =300;
-		FirstAid.cont1 ++;
+		((FirstAid)colisao.gameObject.GetComponent(typeof(FirstAid))).cont1 ++;
 		}	
 // Descending needs 5 kills; the "p" key sets this directly.
 if (tag == "Desce_Escada"&& prox == 5){

@@ -5,12 +5,12 @@ using UnityEngine;
 /// </summary>
 public class Municao : MonoBehaviour
 {
-	public static int cont;
+	// Set by the player on the pickup it collects.
+	public int cont;
 
 	public virtual void Start()
 	{
-		// Every instance resets the shared flag at start, so collection only counts after the
-		// scene has loaded.
+		// Not collected yet.
 		cont = 0;
 	}
 

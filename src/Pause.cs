@@ -53,9 +53,10 @@ public class Pause : MonoBehaviour
 			
 			}
 		
-		// Leaving from here keeps timeScale 0 in the menu; Start sets it back when a new game loads.
-		if (GUI.Button (new Rect (posiX, posiY+altura+10, largura, altura), "Sair"))// +10 deixa um espaço entre os botões
+		if (GUI.Button (new Rect (posiX, posiY+altura+10, largura, altura), "Sair")){// +10 deixa um espaço entre os botões
+			Time.timeScale = 1; // libera o timer 
 			Application.LoadLevel("Menu");
+			}
 		}
 	}
 		

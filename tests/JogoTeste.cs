@@ -134,6 +134,27 @@ public class JogoTeste
 	}
 
 	[Fact]
+	public void SoSomeOItemPego()
+	{
+		Carregar("Jogo");
+		MoveCC jogador = Achar<MoveCC>("Jogador");
+		Copiar("Municao_Colisor", new Vector3(0, 0, 5));
+		Copiar("FirstAid", new Vector3(0, 0, 12));
+		jogador.maxVida = 100;
+		Rodar("hold w 15");
+		Assert.Equal(600, jogador.municao);
+		Assert.Equal(300, jogador.maxVida);
+		Assert.Equal(-10, GameObject.Find("Municao_Colisor").transform.position.x);
+		Assert.Equal(10, GameObject.Find("FirstAid").transform.position.x);
+	}
+
+	// A second pickup of the same name, updated after the scene's own.
+	static void Copiar(string nome, Vector3 posicao)
+	{
+		Object.Instantiate(GameObject.Find(nome), posicao, new Quaternion()).name = nome;
+	}
+
+	[Fact]
 	public void DesceComCincoEDezMortes()
 	{
 		Carregar("Jogo");

@@ -64,14 +64,17 @@ public class TelasTeste
 		Rodar("press escape");
 		Clicar("Sair");
 		Assert.Equal("Menu", Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
 	public void MenuInternoVoltaOuSai()
 	{
 		Carregar("Jogo");
+		Rodar("press escape");
 		Clicar("Voltar");
 		Assert.Equal("Menu", Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
 		Carregar("Jogo");
 		Clicar("Sair");
 		Assert.True(Motor.Encerrado);

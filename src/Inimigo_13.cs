@@ -113,8 +113,6 @@ public class Inimigo_13 : MonoBehaviour {
 
 	public virtual void OnControllerColliderHit (ControllerColliderHit colisao)
 	{
-		string nome;
-		nome = colisao.gameObject.name;
 		// Any hit except floor-tagged objects nudges the enemy along +x and stops aiming for 1
 		// second.
 		if (colisao.gameObject.tag != "chao"){

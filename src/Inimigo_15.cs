@@ -134,13 +134,11 @@ public class Inimigo_15 : MonoBehaviour
 
 	public virtual void OnControllerColliderHit(ControllerColliderHit colisao)
 	{
-		bool flag = colisao.gameObject.tag != "chao";
-		if (flag)
+		if (colisao.gameObject.tag != "chao")
 		{
-			Vector3 vector = transform.position;
-			float num = transform.position.x + 50f * Time.deltaTime;
-			vector.x = num;
-			transform.position = vector;
+			Vector3 posicao = transform.position;
+			posicao.x = transform.position.x + 50f * Time.deltaTime;
+			transform.position = posicao;
 			tempo_desvia = 1f;
 		}
 	}

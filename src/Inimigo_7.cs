@@ -129,15 +129,13 @@ public class Inimigo_7 : MonoBehaviour
 
 	public virtual void OnControllerColliderHit(ControllerColliderHit colisao)
 	{
-		bool flag = colisao.gameObject.tag != "chao";
-		if (flag)
+		if (colisao.gameObject.tag != "chao")
 		{
-			Vector3 vector = transform.position;
+			Vector3 posicao = transform.position;
 			// Always world +x, whatever the facing, set on the transform rather than through
 			// cc.Move.
-			float num = transform.position.x + 50f * Time.deltaTime;
-			vector.x = num;
-			transform.position = vector;
+			posicao.x = transform.position.x + 50f * Time.deltaTime;
+			transform.position = posicao;
 			tempo_desvia = 1f;
 		}
 	}

@@ -116,8 +116,6 @@ public class Inimigo_9 : MonoBehaviour
 	
 	}
 	public virtual void OnControllerColliderHit(ControllerColliderHit colisao){ // desvia do cubo
-	var tag = colisao .gameObject.name;
-	
 	if (colisao .gameObject.tag != "chao"){ // se não colidir com o chao
 	// Sidesteps along world x by 50 units per second on any hit except the floor.
 	transform.position =new Vector3 (  transform.position.x + 50 *Time.deltaTime , transform.position.y, transform.position.z); 

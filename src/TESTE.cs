@@ -88,8 +88,6 @@ public class TESTE : MonoBehaviour
 		GUI.Button (new Rect (posX , posY,larg , alt), "Inimigo 1"); // Vida
 	}
 	public virtual void OnControllerColliderHit(ControllerColliderHit colisao){ // desvia do cubo
-	var tag = colisao .gameObject.name;
-	
 	if (colisao .gameObject.tag != "chao"){ // se não colidir com o chao
 	// Dodges by rolling around z instead of moving sideways, and LookAt resets this once
 	// tempo_desvia runs out.

@@ -68,7 +68,7 @@ public class Inimigo_15 : MonoBehaviour
 		// Bar width equals health in pixels and its right edge stays on the screen edge. At 1920
 		// wide and 300 health it spans x 1620 to 1920.
 		posX = Screen.width / 1 - maxVida;
-		posY = (float)Screen.height / 6.5f;
+		posY = Screen.height / 6.5f;
 		if (maxVida <= 0)
 		{
 			MoveCC.proximo++;

@@ -66,7 +66,7 @@ public class Inimigo_4 : MonoBehaviour
 		// the edge.
 		posX = Screen.width / 1 - maxVida;
 		// At 1080 high, y is about 127.1, under the y 86.4 bar.
-		posY = (float)Screen.height / 8.5f;
+		posY = Screen.height / 8.5f;
 		if (maxVida <= 0)
 		{
 			MoveCC.proximo++;

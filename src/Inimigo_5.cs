@@ -66,7 +66,7 @@ public class Inimigo_5 : MonoBehaviour
 		alt = Screen.height / 30;
 		posX = Screen.width / 1 - maxVida;
 		// At 1080 high, y is about 166.2, under the y 127.1 bar.
-		posY = (float)Screen.height / 6.5f;
+		posY = Screen.height / 6.5f;
 		if (maxVida <= 0)
 		{
 			MoveCC.proximo++;

@@ -69,7 +69,7 @@ public class Inimigo_8 : MonoBehaviour
 		alt = Screen.height / 30;
 		posX = Screen.width / 1 - maxVida;
 		// At 1080 high, y is 86.4, just under the 36-pixel row at y 49.
-		posY = (float)Screen.height / 12.5f;
+		posY = Screen.height / 12.5f;
 		if (maxVida <= 0)
 		{
 			MoveCC.proximo++;

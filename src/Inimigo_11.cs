@@ -40,7 +40,7 @@ public class Inimigo_11 : MonoBehaviour {
 		velocidade = 30;
 	}
 	//entidade que controla a vida do inimigo
-	public virtual new void PerdeVida()
+	public virtual void PerdeVida()
 	{
 		// Health only drops while above zero, 50 per hit, so six hits take 300 to 0.
 		if (maxVida > 0) {maxVida -= 50;

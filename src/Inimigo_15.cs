@@ -76,7 +76,7 @@ public class Inimigo_15 : MonoBehaviour
 			Application.LoadLevel("Virada");
 			MoveCC.Fase = 0;
 			Fase = 0;
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		distancia = Vector3.Distance(transform.position, player.transform.position);
 		if (!(distancia >= 100f))
@@ -107,7 +107,7 @@ public class Inimigo_15 : MonoBehaviour
 				// then one every 10 frames: 6 a second at 60 fps.
 				if (tempo_tiro == 10)
 				{
-					UnityEngine.Object.Instantiate(projetil, transform.position, transform.rotation);
+					Instantiate(projetil, transform.position, transform.rotation);
 					tempo_tiro -= 10;
 					audio.clip = Tiro;
 					audio.Play();

@@ -70,7 +70,7 @@ public class Inimigo_2 : MonoBehaviour
 			// Destroy waits for the end of the frame, so the rest of Update still runs once.
 			// Proximo rises only once, as the object is gone next frame.
 			MoveCC.proximo++;
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		distancia = Vector3.Distance(transform.position, player.transform.position);
 		if (!(distancia >= 100f))
@@ -101,7 +101,7 @@ public class Inimigo_2 : MonoBehaviour
 				velocidade = 0f;
 				if (tempo_tiro == 10)
 				{
-					UnityEngine.Object.Instantiate(projetil, transform.position, transform.rotation);
+					Instantiate(projetil, transform.position, transform.rotation);
 					tempo_tiro -= 10;
 					audio.clip = Tiro;
 					audio.Play();

@@ -70,7 +70,7 @@ public class Inimigo_3 : MonoBehaviour
 		if (maxVida <= 0)
 		{
 			MoveCC.proximo++;
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		distancia = Vector3.Distance(transform.position, player.transform.position);
 		if (!(distancia >= 100f))
@@ -100,7 +100,7 @@ public class Inimigo_3 : MonoBehaviour
 				velocidade = 0f;
 				if (tempo_tiro == 10)
 				{
-					UnityEngine.Object.Instantiate(projetil, transform.position, transform.rotation);
+					Instantiate(projetil, transform.position, transform.rotation);
 					tempo_tiro -= 10;
 					// One AudioSource plays both clips, so a shot restarts it and cuts off a hit
 					// sound still playing.

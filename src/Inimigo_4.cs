@@ -70,7 +70,7 @@ public class Inimigo_4 : MonoBehaviour
 		if (maxVida <= 0)
 		{
 			MoveCC.proximo++;
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		distancia = Vector3.Distance(transform.position, player.transform.position);
 		if (!(distancia >= 100f))
@@ -101,7 +101,7 @@ public class Inimigo_4 : MonoBehaviour
 				// never passes 10.
 				if (tempo_tiro == 10)
 				{
-					UnityEngine.Object.Instantiate(projetil, transform.position, transform.rotation);
+					Instantiate(projetil, transform.position, transform.rotation);
 					tempo_tiro -= 10;
 					audio.clip = Tiro;
 					audio.Play();

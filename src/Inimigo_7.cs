@@ -73,7 +73,7 @@ public class Inimigo_7 : MonoBehaviour
 			// Runs once: Destroy takes effect at the end of the frame and Update does not run
 			// again.
 			MoveCC.proximo++;
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		distancia = Vector3.Distance(transform.position, player.transform.position);
 		if (!(distancia >= 100f))
@@ -104,7 +104,7 @@ public class Inimigo_7 : MonoBehaviour
 				velocidade = 0f;
 				if (tempo_tiro == 10)
 				{
-					UnityEngine.Object.Instantiate(projetil, transform.position, transform.rotation);
+					Instantiate(projetil, transform.position, transform.rotation);
 					tempo_tiro -= 10;
 					audio.clip = Tiro;
 					audio.Play();

@@ -18,9 +18,8 @@ public class Bala_Inimigo : MonoBehaviour {
 	
 	public virtual void OnCollisionEnter(Collision colisao){
 		if (colisao.gameObject.name == "Jogador"){
-			MoveCC clc = null;
-			clc = (MoveCC)colisao.gameObject.GetComponent(typeof(MoveCC));
-			clc.PerdeVida();
+			MoveCC jogador = (MoveCC)colisao.gameObject.GetComponent(typeof(MoveCC));
+			jogador.PerdeVida();
 		}
 		// The bullet is destroyed on any collision, whether or not it hit the player.
 		Destroy (this.gameObject);

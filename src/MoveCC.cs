@@ -142,31 +142,29 @@ public virtual void OnGUI (){
 	
 }	
 public virtual void OnTriggerEnter (Collider colisao){ // colisão por outro objeto e não colisor
-		var tag = colisao .gameObject.name;
+		var nome = colisao .gameObject.name;
 	
 		// Pickups are told apart by GameObject name, not by tag.
-		if (tag == "Municao_Colisor") {
+		if (nome == "Municao_Colisor") {
 				municao +=300;
 		// The flag tells this pickup to destroy itself on its next Update.
 		((Municao)colisao.gameObject.GetComponent(typeof(Municao))).cont++ ;
 		}	
-		if (tag == "FirstAid") {
+		if (nome == "FirstAid") {
 				maxVida =300;
 		((FirstAid)colisao.gameObject.GetComponent(typeof(FirstAid))).cont1 ++;
 		}	
 // Descending needs 5 kills; the "p" key sets this directly.
-if (tag == "Desce_Escada"&& prox == 5){
+if (nome == "Desce_Escada"&& prox == 5){
 transform.position =new Vector3 (-262,-8,-70);
-	int y = 90;
-	transform.eulerAngles = new Vector3(transform.eulerAngles.x,y,transform.eulerAngles.z);
+	transform.eulerAngles = new Vector3(transform.eulerAngles.x,90,transform.eulerAngles.z);
 		Fase = 2;
 }		
 
-if (tag == "Desce_Escritorios" && prox == 10){
+if (nome == "Desce_Escritorios" && prox == 10){
 // Fixed spawn point and yaw for level 3; these must match the scene layout.
 transform.position =new Vector3 (-201,-861,-174);
-		int y = 90;
-	transform.eulerAngles = new Vector3(transform.eulerAngles.x,y,transform.eulerAngles.z);
+	transform.eulerAngles = new Vector3(transform.eulerAngles.x,90,transform.eulerAngles.z);
 		Fase = 3;
 }		
 		 
